@@ -1,0 +1,152 @@
+namespace WePlatform.Migrations
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.Collections.Generic;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
+    public sealed partial class AddWeInfo : DbMigration, IMigrationMetadata
+    {
+        public override void Down()
+        {
+            DropForeignKey("dbo.WeLib_SceneFlows", "SceneCategory", "dbo.WeBase_SceneCategories");
+            DropForeignKey("dbo.WeLib_SceneFlows", "LastModifierUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_SceneFlows", "DeleterUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_SceneFlows", "CreatorUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_SceneBehaviors", "SceneNo", "dbo.WeLib_Scenes");
+            DropForeignKey("dbo.WeLib_Scenes", "SceneCategory", "dbo.WeBase_SceneCategories");
+            DropForeignKey("dbo.WeLib_Scenes", "LastModifierUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_Scenes", "DeleterUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_Scenes", "CreatorUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_SceneBehaviors", "CreatorUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_SceneBehaviors", "BehaviorNo", "dbo.WeLib_Behaviors");
+            DropForeignKey("dbo.WeLib_Packages", "SceneCategory", "dbo.WeBase_SceneCategories");
+            DropForeignKey("dbo.WeLib_Packages", "LastModifierUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_Packages", "EngineModelNo", "dbo.WeModel_EngineModels");
+            DropForeignKey("dbo.WeLib_Packages", "DeleterUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_Packages", "CreatorUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_Guides", "LastModifierUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_Guides", "DeleterUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_Guides", "CreatorUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_EnvironResources", "LastModifierUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_EnvironResources", "DeleterUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_EnvironResources", "CreatorUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeModel_EngineModels", "LastModifierUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeModel_EngineModels", "EngineNo", "dbo.WeModel_Engines");
+            DropForeignKey("dbo.WeModel_EngineModels", "DeleterUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeModel_EngineModels", "CreatorUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeModel_Engines", "LastModifierUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeModel_Engines", "DeleterUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeModel_Engines", "CreatorUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_BehaviorKnowledges", "KnowledgeNo", "dbo.WeLib_Knowledges");
+            DropForeignKey("dbo.WeLib_Knowledges", "LastModifierUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_Knowledges", "DeleterUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_Knowledges", "CreatorUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_BehaviorKnowledges", "CreatorUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_BehaviorKnowledges", "BehaviorNo", "dbo.WeLib_Behaviors");
+            DropForeignKey("dbo.WeLib_Behaviors", "SceneCategory", "dbo.WeBase_SceneCategories");
+            DropForeignKey("dbo.WeBase_BehaviorRoles", "SceneCategory", "dbo.WeBase_SceneCategories");
+            DropForeignKey("dbo.WeBase_SceneCategories", "ParentNo", "dbo.WeBase_SceneCategories");
+            DropForeignKey("dbo.WeBase_SceneCategories", "LastModifierUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeBase_SceneCategories", "CreatorUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeBase_BehaviorRoles", "LastModifierUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeBase_BehaviorRoles", "CreatorUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.BehaviorRoleInfoBehaviorInfoes", "BehaviorInfo_Id", "dbo.WeLib_Behaviors");
+            DropForeignKey("dbo.BehaviorRoleInfoBehaviorInfoes", "BehaviorRoleInfo_Id", "dbo.WeBase_BehaviorRoles");
+            DropForeignKey("dbo.WeLib_Behaviors", "LastModifierUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_Behaviors", "DeleterUserId", "dbo.Sys_Users");
+            DropForeignKey("dbo.WeLib_Behaviors", "CreatorUserId", "dbo.Sys_Users");
+            DropIndex("dbo.BehaviorRoleInfoBehaviorInfoes", new[] { "BehaviorInfo_Id" });
+            DropIndex("dbo.BehaviorRoleInfoBehaviorInfoes", new[] { "BehaviorRoleInfo_Id" });
+            DropIndex("dbo.WeLib_SceneFlows", new[] { "CreatorUserId" });
+            DropIndex("dbo.WeLib_SceneFlows", new[] { "LastModifierUserId" });
+            DropIndex("dbo.WeLib_SceneFlows", new[] { "DeleterUserId" });
+            DropIndex("dbo.WeLib_SceneFlows", new[] { "IsDeleted" });
+            DropIndex("dbo.WeLib_SceneFlows", new[] { "SceneCategory" });
+            DropIndex("dbo.WeLib_Scenes", new[] { "CreatorUserId" });
+            DropIndex("dbo.WeLib_Scenes", new[] { "LastModifierUserId" });
+            DropIndex("dbo.WeLib_Scenes", new[] { "DeleterUserId" });
+            DropIndex("dbo.WeLib_Scenes", new[] { "IsDeleted" });
+            DropIndex("dbo.WeLib_Scenes", new[] { "SceneCategory" });
+            DropIndex("dbo.WeLib_SceneBehaviors", new[] { "CreatorUserId" });
+            DropIndex("dbo.WeLib_SceneBehaviors", new[] { "BehaviorNo" });
+            DropIndex("dbo.WeLib_SceneBehaviors", new[] { "SceneNo" });
+            DropIndex("dbo.WeLib_Packages", new[] { "CreatorUserId" });
+            DropIndex("dbo.WeLib_Packages", new[] { "LastModifierUserId" });
+            DropIndex("dbo.WeLib_Packages", new[] { "DeleterUserId" });
+            DropIndex("dbo.WeLib_Packages", new[] { "IsDeleted" });
+            DropIndex("dbo.WeLib_Packages", new[] { "EngineModelNo" });
+            DropIndex("dbo.WeLib_Packages", new[] { "SceneCategory" });
+            DropIndex("dbo.WeLib_Guides", new[] { "CreatorUserId" });
+            DropIndex("dbo.WeLib_Guides", new[] { "LastModifierUserId" });
+            DropIndex("dbo.WeLib_Guides", new[] { "DeleterUserId" });
+            DropIndex("dbo.WeLib_Guides", new[] { "IsDeleted" });
+            DropIndex("dbo.WeLib_EnvironResources", new[] { "CreatorUserId" });
+            DropIndex("dbo.WeLib_EnvironResources", new[] { "LastModifierUserId" });
+            DropIndex("dbo.WeLib_EnvironResources", new[] { "DeleterUserId" });
+            DropIndex("dbo.WeLib_EnvironResources", new[] { "IsDeleted" });
+            DropIndex("dbo.WeLib_EnvironResources", new[] { "MessageCode" });
+            DropIndex("dbo.WeModel_EngineModels", new[] { "CreatorUserId" });
+            DropIndex("dbo.WeModel_EngineModels", new[] { "LastModifierUserId" });
+            DropIndex("dbo.WeModel_EngineModels", new[] { "DeleterUserId" });
+            DropIndex("dbo.WeModel_EngineModels", new[] { "IsDeleted" });
+            DropIndex("dbo.WeModel_EngineModels", new[] { "EngineNo" });
+            DropIndex("dbo.WeModel_Engines", new[] { "CreatorUserId" });
+            DropIndex("dbo.WeModel_Engines", new[] { "LastModifierUserId" });
+            DropIndex("dbo.WeModel_Engines", new[] { "DeleterUserId" });
+            DropIndex("dbo.WeModel_Engines", new[] { "IsDeleted" });
+            DropIndex("dbo.WeLib_Knowledges", new[] { "CreatorUserId" });
+            DropIndex("dbo.WeLib_Knowledges", new[] { "LastModifierUserId" });
+            DropIndex("dbo.WeLib_Knowledges", new[] { "DeleterUserId" });
+            DropIndex("dbo.WeLib_Knowledges", new[] { "IsDeleted" });
+            DropIndex("dbo.WeLib_BehaviorKnowledges", new[] { "CreatorUserId" });
+            DropIndex("dbo.WeLib_BehaviorKnowledges", new[] { "KnowledgeNo" });
+            DropIndex("dbo.WeLib_BehaviorKnowledges", new[] { "BehaviorNo" });
+            DropIndex("dbo.WeBase_SceneCategories", new[] { "CreatorUserId" });
+            DropIndex("dbo.WeBase_SceneCategories", new[] { "LastModifierUserId" });
+            DropIndex("dbo.WeBase_SceneCategories", new[] { "ParentNo" });
+            DropIndex("dbo.WeBase_BehaviorRoles", new[] { "CreatorUserId" });
+            DropIndex("dbo.WeBase_BehaviorRoles", new[] { "LastModifierUserId" });
+            DropIndex("dbo.WeBase_BehaviorRoles", new[] { "SceneCategory" });
+            DropIndex("dbo.WeLib_Behaviors", new[] { "CreatorUserId" });
+            DropIndex("dbo.WeLib_Behaviors", new[] { "LastModifierUserId" });
+            DropIndex("dbo.WeLib_Behaviors", new[] { "DeleterUserId" });
+            DropIndex("dbo.WeLib_Behaviors", new[] { "IsDeleted" });
+            DropIndex("dbo.WeLib_Behaviors", new[] { "SceneCategory" });
+            DropTable("dbo.BehaviorRoleInfoBehaviorInfoes");
+            DropTable("dbo.WeLib_SceneFlows", new Dictionary<String, Object>{{ "DynamicFilter_SceneFlowInfo_SoftDelete","EntityFramework.DynamicFilters.DynamicFilterDefinition"}});
+            DropTable("dbo.WeLib_Scenes", new Dictionary<String, Object>{{ "DynamicFilter_SceneInfo_SoftDelete","EntityFramework.DynamicFilters.DynamicFilterDefinition"}});
+            DropTable("dbo.WeLib_SceneBehaviors");
+            DropTable("dbo.WeLib_Packages", new Dictionary<String, Object>{{ "DynamicFilter_PackageInfo_SoftDelete","EntityFramework.DynamicFilters.DynamicFilterDefinition"}});
+            DropTable("dbo.WeLib_Guides", new Dictionary<String, Object>{{ "DynamicFilter_GuideInfo_SoftDelete","EntityFramework.DynamicFilters.DynamicFilterDefinition"}});
+            DropTable("dbo.WeLib_EnvironResources", new Dictionary<String, Object>{{ "DynamicFilter_EnvironResourceInfo_SoftDelete","EntityFramework.DynamicFilters.DynamicFilterDefinition"}});
+            DropTable("dbo.WeModel_EngineModels", new Dictionary<String, Object>{{ "DynamicFilter_EngineModelInfo_SoftDelete","EntityFramework.DynamicFilters.DynamicFilterDefinition"}});
+            DropTable("dbo.WeModel_Engines", new Dictionary<String, Object>{{ "DynamicFilter_EngineInfo_SoftDelete","EntityFramework.DynamicFilters.DynamicFilterDefinition"}});
+            DropTable("dbo.WeLib_Knowledges", new Dictionary<String, Object>{{ "DynamicFilter_KnowledgeInfo_SoftDelete","EntityFramework.DynamicFilters.DynamicFilterDefinition"}});
+            DropTable("dbo.WeLib_BehaviorKnowledges");
+            DropTable("dbo.WeBase_SceneCategories");
+            DropTable("dbo.WeBase_BehaviorRoles");
+            DropTable("dbo.WeLib_Behaviors", new Dictionary<String, Object>{{ "DynamicFilter_BehaviorInfo_SoftDelete","EntityFramework.DynamicFilters.DynamicFilterDefinition"}});
+
+        }
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "202004250810364_AddWeInfo"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+        
+        private readonly global::System.Resources.ResourceManager Resources = new global::System.Resources.ResourceManager(typeof(AddWeInfo));
+    }
+}
