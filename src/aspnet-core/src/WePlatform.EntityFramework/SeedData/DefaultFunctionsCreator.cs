@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Abp.Domain.Entities.Auditing;
-using CalrivexYue.EF;
 using WePlatform.BaseInfo;
 using WePlatform.EF;
 

@@ -2,7 +2,6 @@ using Abp.Notifications;
 using System;
 using System.Linq;
 using WePlatform.EF;
-using CalrivexYue.EF;
 
 namespace WePlatform.SeedData
 {

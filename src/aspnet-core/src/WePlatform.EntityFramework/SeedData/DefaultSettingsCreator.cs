@@ -1,6 +1,5 @@
 using System.Linq;
 using WePlatform.EF;
-using CalrivexYue.EF;
 using CalrivexZero.Authorization.Base.SystemInfo;
 
 namespace WePlatform.SeedData
