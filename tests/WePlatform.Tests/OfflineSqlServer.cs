@@ -1,7 +1,6 @@
 using System.Data.Common;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
-using System.Data.Entity.SqlServer;
 using System.Data.SqlClient;
 using WePlatform.EF;
 
@@ -30,8 +29,6 @@ namespace WePlatform.Tests
         {
             public Configuration()
             {
-                SetProviderFactory(SqlProviderServices.ProviderInvariantName, SqlClientFactory.Instance);
-                SetProviderServices(SqlProviderServices.ProviderInvariantName, SqlProviderServices.Instance);
                 SetManifestTokenResolver(new FixedManifestTokenResolver());
                 SetDatabaseInitializer<WePlatformDbContext>(null);
             }

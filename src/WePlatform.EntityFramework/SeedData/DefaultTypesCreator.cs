@@ -18,6 +18,7 @@ namespace WePlatform.SeedData
 
         public void Create()
         {
+            CreateSceneCategoryRoot();
             CreateEmergencyPlanRoot();
             CreateEvalTargetRoot();
         }

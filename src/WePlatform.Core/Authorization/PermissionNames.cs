@@ -1,0 +1,6 @@
+namespace WePlatform.Authorization
+{
+    public static class PermissionNames
+    {
+    }
+}
