@@ -72,7 +72,12 @@ namespace WePlatform.SeedData
                       "        RETURN -3\r\n" +
                       "    END\r\n" +
                       "END    \r\n" +
-                      "ELSE RETURN -2\r\n" +
+                      "ELSE\r\n" +
+                      "BEGIN\r\n" +
+                      "    CLOSE cursorId\r\n" +
+                      "    DEALLOCATE cursorId\r\n" +
+                      "    RETURN -2\r\n" +
+                      "END\r\n" +
                       "\r\n" +
                       "CLOSE cursorId\r\n" +
                       "DEALLOCATE cursorId\r\n" +

@@ -132,7 +132,8 @@ namespace WePlatform.SeedData
                 tenantId = DefaultTenantId;
             }
 
-            var orderedPermissions = _context.SysFunctions.Where(a => a.IsDeleted==false).OrderBy(a => a.CreationTime);
+            var masterValue = userId.ToString();
+            var orderedPermissions = _context.SysFunctions.Where(a => a.IsDeleted==false && !_context.Permissions.Any(p => p.Name == a.PermissionName && p.TenantId == tenantId && p.Master == 2 && p.MasterValue == masterValue)).OrderBy(a => a.CreationTime);
 
             foreach (var permission in orderedPermissions)
             {
@@ -150,7 +151,8 @@ namespace WePlatform.SeedData
 
         private void AddRolePermission(int roleId, int? tenantId = 0)
         {
-            var orderedPermissions = _context.SysFunctions.Where(a => a.IsDeleted==false).OrderBy(a => a.CreationTime);
+            var masterValue = roleId.ToString();
+            var orderedPermissions = _context.SysFunctions.Where(a => a.IsDeleted==false && !_context.Permissions.Any(p => p.Name == a.PermissionName && p.TenantId == tenantId && p.Master == 1 && p.MasterValue == masterValue)).OrderBy(a => a.CreationTime);
 
             if (tenantId == 0)
             {

@@ -17,7 +17,7 @@ namespace WePlatform.Migrations
                     {
                         Id = c.String(nullable: false, maxLength: 128),
                         Name = c.String(maxLength: 128),
-                        ParentNo = c.String(maxLength: 50),
+                        ParentNo = c.String(maxLength: 128),
                         Level = c.String(maxLength: 50),
                         Explain = c.String(maxLength: 500),
                         OrderNum = c.Int(nullable: false),

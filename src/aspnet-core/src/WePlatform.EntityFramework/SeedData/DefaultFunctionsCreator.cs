@@ -568,7 +568,7 @@ namespace WePlatform.SeedData
                         var starIndex = batchScript.IndexOf(start, 0, StringComparison.Ordinal) + start.Length;
                         var endIndex = batchScript.IndexOf(end, starIndex, StringComparison.Ordinal);
                         var src = batchScript.Substring(starIndex, endIndex - starIndex);
-                        batchScript = batchScript.Replace(src, LangStr);
+                        batchScript = batchScript.Substring(0, starIndex) + LangStr + batchScript.Substring(starIndex + src.Length);
                     }
                     else
                     {

@@ -18,7 +18,6 @@ namespace WePlatform.SeedData
 
         public void Create()
         {
-            ExecuteSql.TruncateTable(_context, "[dbo].[Sys_Settings]");
             //默认语言
             AddSettingIfNotExists("默认语言", "Abp.Localization.DefaultLanguageName", "zh-Hans","默认语言",0);
             AddSettingIfNotExists("登陆页面背景路径", "LOGINPAGEPATH", "/Content/Image/Upload/", "登陆页面背景的基础路径",2);
