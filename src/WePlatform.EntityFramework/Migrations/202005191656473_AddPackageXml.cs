@@ -29,6 +29,10 @@ namespace WePlatform.Migrations
                 .Index(t => t.PackageNo)
                 .Index(t => t.CreatorUserId);
             
+            foreach (var column in new[] { "PackageXml", "FlowXml", "SceneXml", "BehaviorXml", "ComponentXml" })
+            {
+                Sql($"INSERT INTO dbo.WeLib_PackagesXml (PackageNo, Type, Xml, CreationTime) SELECT Id, '{column}', {column}, GETDATE() FROM dbo.WeLib_Packages WHERE {column} IS NOT NULL");
+            }
             DropColumn("dbo.WeLib_Packages", "PackageXml");
             DropColumn("dbo.WeLib_Packages", "FlowXml");
             DropColumn("dbo.WeLib_Packages", "SceneXml");
