@@ -5,6 +5,7 @@ namespace WePlatform.Migrations
     using System.Collections.Generic;
     using System.Data.Entity.Migrations;
     using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
     
     [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
     public sealed partial class AddWeInfo : DbMigration, IMigrationMetadata
@@ -520,6 +521,6 @@ namespace WePlatform.Migrations
             get { return Resources.GetString("Target"); }
         }
         
-        private readonly global::System.Resources.ResourceManager Resources = new global::System.Resources.ResourceManager(typeof(AddWeInfo));
+        private readonly ResourceManager Resources = new ResourceManager(typeof(AddWeInfo));
     }
 }

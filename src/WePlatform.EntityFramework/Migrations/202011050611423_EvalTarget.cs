@@ -1,17 +1,20 @@
 namespace WePlatform.Migrations
 {
     using System;
+    using System.CodeDom.Compiler;
     using System.Collections.Generic;
     using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("EntityFramework.Migrations", "6.2.0-61023")]
-    public sealed partial class EvalTarget : DbMigration, System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata
+    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
+    public sealed partial class EvalTarget : DbMigration, IMigrationMetadata
     {
-        private readonly global::System.Resources.ResourceManager Resources = new global::System.Resources.ResourceManager(typeof(EvalTarget));
+        private readonly ResourceManager Resources = new ResourceManager(typeof(EvalTarget));
     
         public override void Up()
         {
-            this.CreateTable(
+            CreateTable(
                 "dbo.EvalTargetInfoes",
                 c => new
                     {
@@ -99,17 +102,17 @@ namespace WePlatform.Migrations
             DropTable("dbo.EvalTargetInfoes");
         }
 
-        string System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata.Id
+        string IMigrationMetadata.Id
         {
             get { return "202011050611423_EvalTarget"; }
         }
         
-        string System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata.Source
+        string IMigrationMetadata.Source
         {
             get { return null; }
         }
         
-        string System.Data.Entity.Migrations.Infrastructure.IMigrationMetadata.Target
+        string IMigrationMetadata.Target
         {
             get { return Resources.GetString("Target"); }
         }
