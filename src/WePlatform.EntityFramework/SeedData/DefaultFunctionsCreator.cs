@@ -24,7 +24,7 @@ namespace WePlatform.SeedData
         public void Create()
         {
             //清空数据
-            _context.Database.ExecuteSqlCommand($"TRUNCATE TABLE [dbo].[Sys_Functions]");
+            _context.Database.ExecuteSqlCommand("TRUNCATE TABLE [dbo].[Sys_Functions]");
 
             //系统菜单
             CreateFunctions("HTSystem","后台管理系统","0",1, "Index", "Home","","fas fa-home", 0, "", "", false, "Pages", 0);

@@ -16,7 +16,7 @@ namespace WePlatform.SeedData
         
         public void Create()
         {
-            ExecuteSql.TruncateTable(_context,"[dbo].[Sys_Notifications]");
+            _context.TruncateTable("[dbo].[Sys_Notifications]");
             CreateNotifications("UserWelcomeMsg");
             CreateNotifications("UserSendMsg");
         }

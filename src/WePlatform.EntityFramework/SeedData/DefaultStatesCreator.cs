@@ -102,7 +102,7 @@ namespace WePlatform.SeedData
                                            StateName = name,
                                            TableName = t,
                                            ColumnName = c,
-                                           CodeValue = v.ToString() ?? "",
+                                           CodeValue = v.ToString(),
                                            DisplayValue = d
                                        });
 
