@@ -142,7 +142,7 @@ namespace WePlatform.SeedData
                     TenantId = tenantId,
                     IsGranted = true,
                     Master = 2,
-                    MasterValue = userId.ToString()
+                    MasterValue = masterValue
                 });
             }
 
@@ -167,7 +167,7 @@ namespace WePlatform.SeedData
                     TenantId = tenantId,
                     IsGranted = true,
                     Master = 1,
-                    MasterValue = roleId.ToString()
+                    MasterValue = masterValue
                 });
             }
 
